@@ -109,8 +109,13 @@ namespace Sage.Tests
 			WaitUntil( delegate { return Page == page; }, page );
 		}
 
-		// click a button, answering each message box that shows with the next answer
 		public void Click( Button button, params string[] answers )
+		{
+			Do( button.PerformClick, answers );
+		}
+
+		// act, answering each message box that shows with the next answer
+		public void Do( MethodInvoker action, params string[] answers )
 		{
 			Queue<string> queue = new Queue<string>( answers );
 			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
@@ -141,7 +146,7 @@ namespace Sage.Tests
 				}
 			};
 			timer.Start();
-			button.PerformClick();
+			action();
 			timer.Stop();
 			Pump();
 			if ( queue.Count > 0 )
@@ -208,15 +213,20 @@ namespace Sage.Tests
 			}
 		}
 
-		// select the rows of a resolution list whose file ends with a name, and click a button
-		public void Resolve( SimpleResolution resolution, string button, params string[] names )
+		// select the row of a resolution list whose file ends with a name, and click a button
+		public void Resolve( SimpleResolution resolution, string button, string name, params string[] answers )
 		{
 			ListView list = Get<ListView>( resolution, typeof( SimpleResolution ), "fileList" );
 			foreach ( ListViewItem item in list.Items )
 			{
-				item.Selected = Array.Exists( names, delegate( string name ) { return item.Text.EndsWith( name ); } );
+				item.Selected = item.Text.EndsWith( name );
 			}
-			Click( Get<Button>( resolution, typeof( SimpleResolution ), button ) );
+			Click( Get<Button>( resolution, typeof( SimpleResolution ), button ), answers );
+		}
+
+		public void Resolve( string resolution, string button, string name, params string[] answers )
+		{
+			Resolve( Get<SimpleResolution>( resolution ), button, name, answers );
 		}
 	}
 }
