@@ -90,38 +90,14 @@ namespace Sage.Presentation.FileTools
 		// why the destination is refused, or null; the box is marked with it
 		private string DestinationError()
 		{
-			string destination = Destination;
-			string error = null;
-			if ( destination.Trim().Length == 0 )
-			{
-				error = "Enter a destination folder.";
-			}
-			else if ( ! Directory.Exists( destination ) )
-			{
-				error = string.Format( "The destination folder {0} does not exist.", destination );
-			}
-			else if ( destinationValidator != null )
-			{
-				error = destinationValidator.Validate( destination );
-			}
+			string error = DestinationFolder.Error( Destination, destinationValidator );
 			errorProvider.SetError( destinationBox, error ?? "" );
 			return error;
 		}
 
 		private void browseButton_Click( object sender, EventArgs e )
 		{
-			using ( FolderBrowserDialog dialog = new FolderBrowserDialog() )
-			{
-				dialog.Description = "Select the destination folder.";
-				if ( Directory.Exists( Destination ) )
-				{
-					dialog.SelectedPath = Destination;
-				}
-				if ( dialog.ShowDialog( this ) == DialogResult.OK && dialog.SelectedPath.Length > 0 )
-				{
-					Destination = dialog.SelectedPath;
-				}
-			}
+			DestinationFolder.Browse( this, destinationBox, "Select the destination folder." );
 		}
 
 		private void InitializeComponent()

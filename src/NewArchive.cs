@@ -115,19 +115,7 @@ namespace Sage.Presentation.FileTools
 			string folder = folderBox.Text.Trim();
 			string name = nameBox.Text.Trim();
 
-			string folderError = null;
-			if ( folder.Length == 0 )
-			{
-				folderError = "Enter a destination folder.";
-			}
-			else if ( ! Directory.Exists( folder ) )
-			{
-				folderError = string.Format( "The destination folder {0} does not exist.", folder );
-			}
-			else if ( destinationValidator != null )
-			{
-				folderError = destinationValidator.Validate( folder );
-			}
+			string folderError = DestinationFolder.Error( folder, destinationValidator );
 
 			string nameError = null;
 			if ( name.Length == 0 )
@@ -150,18 +138,7 @@ namespace Sage.Presentation.FileTools
 
 		private void browseButton_Click( object sender, EventArgs e )
 		{
-			using ( FolderBrowserDialog dialog = new FolderBrowserDialog() )
-			{
-				dialog.Description = "Select the folder for the archive.";
-				if ( Directory.Exists( folderBox.Text ) )
-				{
-					dialog.SelectedPath = folderBox.Text;
-				}
-				if ( dialog.ShowDialog( this ) == DialogResult.OK && dialog.SelectedPath.Length > 0 )
-				{
-					folderBox.Text = dialog.SelectedPath;
-				}
-			}
+			DestinationFolder.Browse( this, folderBox, "Select the folder for the archive." );
 		}
 
 		private void InitializeComponent()

@@ -85,20 +85,7 @@ namespace Sage.Presentation.FileTools
 		// the first reason the page is refused, or null; each failing field is marked
 		private string Error()
 		{
-			string destination = Destination;
-			string destinationError = null;
-			if ( destination.Trim().Length == 0 )
-			{
-				destinationError = "Enter a destination folder.";
-			}
-			else if ( ! Directory.Exists( destination ) )
-			{
-				destinationError = string.Format( "The destination folder {0} does not exist.", destination );
-			}
-			else if ( destinationValidator != null )
-			{
-				destinationError = destinationValidator.Validate( destination );
-			}
+			string destinationError = DestinationFolder.Error( Destination, destinationValidator );
 
 			string filesError = null;
 			if ( files == null || files.Count == 0 )
@@ -113,18 +100,7 @@ namespace Sage.Presentation.FileTools
 
 		private void browseButton_Click( object sender, EventArgs e )
 		{
-			using ( FolderBrowserDialog dialog = new FolderBrowserDialog() )
-			{
-				dialog.Description = "Select the folder to restore the files to.";
-				if ( Directory.Exists( Destination ) )
-				{
-					dialog.SelectedPath = Destination;
-				}
-				if ( dialog.ShowDialog( this ) == DialogResult.OK && dialog.SelectedPath.Length > 0 )
-				{
-					Destination = dialog.SelectedPath;
-				}
-			}
+			DestinationFolder.Browse( this, destinationBox, "Select the folder to restore the files to." );
 		}
 
 		private void InitializeComponent()

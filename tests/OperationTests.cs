@@ -218,6 +218,16 @@ namespace Sage.Tests
 			copy.Execute();
 			Assert.Equal( "1 file(s) done, 0 skipped, 1 failed.\n", copy.Journal.Summary );
 			Assert.True( System.IO.File.Exists( Path.Combine( root, "dest", "b.txt" ) ) );
+
+			// a file copied onto itself fails and is kept
+			copy.Include.Clear();
+			copy.Include.Add( new FileSystemNode( b ) );
+			copy.Destination = root;
+			copy.Reset();
+			copy.Validate();
+			copy.Execute();
+			Assert.Equal( "b", System.IO.File.ReadAllText( b ) );
+			Assert.Contains( copy.Journal.Entries, e => e.Level == JournalLevel.Error && e.Text.Contains( "onto itself" ) );
 		}
 	}
 }
