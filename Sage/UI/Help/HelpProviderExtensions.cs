@@ -10,7 +10,6 @@ namespace Sage.UI.Help
 		// show one topic of a compiled help file
 		public static void ShowHelpPage( this HelpProvider provider, Control parent, string helpFile, string topic )
 		{
-			provider.HelpNamespace = helpFile;
 			System.Windows.Forms.Help.ShowHelp( parent, helpFile, HelpNavigator.Topic, topic );
 		}
 	}
