@@ -42,11 +42,12 @@ namespace Sage.Presentation.FileTools
 			box.AutoCompleteCustomSource = source;
 		}
 
-		// put the value first in its category; autocomplete is not worth failing a job for, so
-		// the file not being read or written is ignored
-		public static void Save( string category, string value )
+		// put the box's value first in its category and offer it at once; autocomplete is not
+		// worth failing a job for, so the file not being read or written is ignored
+		public static void Save( TextBox box, string category )
 		{
-			if ( string.IsNullOrEmpty( category ) || value == null || value.Trim().Length == 0 || category.IndexOfAny( Separators ) >= 0 || value.IndexOfAny( Separators ) >= 0 )
+			string value = box.Text.Trim();
+			if ( string.IsNullOrEmpty( category ) || value.Length == 0 || category.IndexOfAny( Separators ) >= 0 || value.IndexOfAny( Separators ) >= 0 )
 			{
 				return;
 			}
@@ -78,6 +79,7 @@ namespace Sage.Presentation.FileTools
 			catch ( UnauthorizedAccessException )
 			{
 			}
+			Attach( box, category );
 		}
 
 		// the saved entries as { category, value }, newest first; none when the file cannot be read

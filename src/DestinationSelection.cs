@@ -80,11 +80,7 @@ namespace Sage.Presentation.FileTools
 
 		public void SaveAutoComplete()
 		{
-			if ( ! string.IsNullOrEmpty( destAutoCompleteCategoryName ) )
-			{
-				AutoComplete.Save( destAutoCompleteCategoryName, Destination );
-				AutoComplete.Attach( destinationBox, destAutoCompleteCategoryName );
-			}
+			AutoComplete.Save( destinationBox, destAutoCompleteCategoryName );
 		}
 
 		// why the destination is refused, or null; the box is marked with it

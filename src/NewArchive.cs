@@ -99,8 +99,7 @@ namespace Sage.Presentation.FileTools
 
 		public void SaveAutoComplete()
 		{
-			AutoComplete.Save( AutoCompleteCategory, folderBox.Text.Trim() );
-			AutoComplete.Attach( folderBox, AutoCompleteCategory );
+			AutoComplete.Save( folderBox, AutoCompleteCategory );
 		}
 
 		public void ClearValidationErrors()

@@ -72,8 +72,7 @@ namespace Sage.Presentation.FileTools
 
 		public void SaveAutoComplete()
 		{
-			AutoComplete.Save( AutoCompleteCategory, Destination );
-			AutoComplete.Attach( destinationBox, AutoCompleteCategory );
+			AutoComplete.Save( destinationBox, AutoCompleteCategory );
 		}
 
 		public void ClearValidationErrors()

@@ -60,8 +60,7 @@ namespace Sage.Presentation.FileTools
 
 		public void SaveAutoComplete()
 		{
-			AutoComplete.Save( AutoCompleteCategory, ArchiveName );
-			AutoComplete.Attach( archiveBox, AutoCompleteCategory );
+			AutoComplete.Save( archiveBox, AutoCompleteCategory );
 		}
 
 		public void ClearValidationErrors()
