@@ -2171,6 +2171,7 @@ namespace Sage.Presentation.FileTools
 
 			if ( _validationManager != null )
 			{
+				_validationManager.Dispose();
 				_validationManager = null;
 			}
 			_validationManager = new ValidationThreadManager( currentOperation );
@@ -2185,11 +2186,9 @@ namespace Sage.Presentation.FileTools
 				// enable next
 				case OpConditions.Validated:
 				{
-					// The condition may be raised from the validation run. The page jump is queued
-					// with BeginInvoke so it runs on the UI thread after this handler has
-					// returned.
-					validationPage.NextEnabled = true;
-
+					// The condition may be raised from the validation run. Next is enabled and the
+					// page jump is made in ValidationException, queued with BeginInvoke so it runs
+					// on the UI thread after this handler has returned.
 					// switch to an exception if one has occurred
 					this.BeginInvoke( new MethodInvoker( ValidationException ) );
 					break;
@@ -2206,6 +2205,7 @@ namespace Sage.Presentation.FileTools
 
 			// stop validation manager
 			validation.CurrentOperation = null;
+			validationPage.NextEnabled = true;
 
 			// delegate next to journal screen
 			validationPage.NextPage = journalPage;
@@ -2589,12 +2589,9 @@ namespace Sage.Presentation.FileTools
 		// PAGE: Execution
 		private void executionPage_InvokeComplete(object sender, EventArgs e)
 		{
-			// The buttons are enabled again as soon as the run reports completion. Unhooking and
-			// navigation are queued, so they do not happen inside the event's own invocation.
-			executionPage.BackEnabled = true;
-			executionPage.NextEnabled = true;
-			executionPage.CancelEnabled = true;
-
+			// This completion is raised from the execution run. Enabling the buttons, unhooking
+			// and navigation are queued onto the UI thread, so they do not happen inside the
+			// event's own invocation.
 			// release event hooks
 			this.BeginInvoke( new MethodInvoker( ExecutionComplete ) );
 		}
@@ -2602,6 +2599,10 @@ namespace Sage.Presentation.FileTools
 		// PAGE: Execution
 		private void ExecutionComplete()
 		{
+			executionPage.BackEnabled = true;
+			executionPage.NextEnabled = true;
+			executionPage.CancelEnabled = true;
+
 			// release event hooks
 			currentOperation.InvokeComplete -= this.executeInvokeComplete;
 

@@ -424,13 +424,6 @@ namespace Syncfusion.Windows.Forms.Tools
 
 		private void SelectedPage_Changed( object sender, EventArgs e )
 		{
-			// a page's flags are also changed from worker threads; the buttons change on the
-			// wizard's own thread
-			if ( InvokeRequired )
-			{
-				BeginInvoke( new MethodInvoker( this.ApplySelectedPage ) );
-				return;
-			}
 			ApplySelectedPage();
 		}
 

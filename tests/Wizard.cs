@@ -28,6 +28,8 @@ namespace Sage.Tests
 		{
 			// autocomplete values go to a folder of the tests
 			Environment.SetEnvironmentVariable( "XDG_CONFIG_HOME", Path.Combine( Path.GetTempPath(), "wizard-config" ) );
+			// a control touched from a worker thread fails the test
+			System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = true;
 		}
 
 		public static string Text( string name )
