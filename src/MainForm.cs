@@ -1631,7 +1631,7 @@ namespace Sage.Presentation.FileTools
 		private void operationPage_NextClick(object sender, System.EventArgs e)
 		{
 			string dateString = DateTime.Now.ToString("f");
-			const string journalMessage = "Solvinor Office File Tools - {0} Operation Journal - " + "{1}\n";
+			const string journalMessage = "Solvinor Office File Tools - {0} Operation Journal - {1}\n";
 
 			// create the appropriate op based on the selection
 			if ( operationBackupRadio.Checked )
@@ -2698,7 +2698,7 @@ namespace Sage.Presentation.FileTools
 			wizardDescLabel_TextChanged( null, null );
 		}
 
-		// Dynamically force the length of the descriptione label to fit in the description panel
+		// Dynamically force the length of the description label to fit in the description panel
 		private void wizardDescLabel_TextChanged(object sender, EventArgs e)
 		{
 			// The label is sized to end 6 pixels left of the picture and 1 pixel above the banner
